@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GameController : MonoBehaviour {
+	public static bool isstarted;
+	public static bool IsGamePaused;
+
+	// The game is on once its scene has started.
+	void Start () {
+		isstarted = true;
+	}
+}
