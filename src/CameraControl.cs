@@ -23,12 +23,12 @@ public class CameraControl : MonoBehaviour {
 
 			if (inner == false) {
 				inner = true;
-				innerCam.GetComponent<Camera> ().enabled = true;
-				mainCam.GetComponent<Camera> ().enabled = false;
+				innerCam.enabled = true;
+				mainCam.enabled = false;
 			} else {
 				inner = false;
-				innerCam.GetComponent<Camera> ().enabled = false;
-				mainCam.GetComponent<Camera> ().enabled = true;
+				innerCam.enabled = false;
+				mainCam.enabled = true;
 			}
 		}
 	}
