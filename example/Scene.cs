@@ -12,9 +12,9 @@ public class Scene {
 	public GameObject game;
 
 	public Scene () {
-		for (int i = 0; i < 6; i++)
+		for (int i = 0; i < vehicles.Length; i++)
 			vehicles [i] = Add ("Vehicle " + i, false);
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < trailers.Length; i++)
 			trailers [i] = Add ("Trailer " + i, false);
 		vehiclePivots [4] = Add ("Pivot 4", true);
 		vehiclePivots [5] = Add ("Pivot 5", true);
